@@ -36,7 +36,8 @@ public class ParserModuleTests
 
     void Send( string text ) { module.ReceiveSerial( "RADIANCE_PRO_RX$", text ); }
 
-    // The digital outputs that went high, in order. A pulse shows here as soon as it starts.
+    // The outputs that went to 1, in order; a pulse shows here as soon as it starts. No reply
+    // here sets an analog output to 1, so these are the digital outputs that went high.
     List<string> Rising()
     {
         lock( changes ) return changes.Where( c => c.Value is ushort v && v == 1 ).Select( c => c.Name ).ToList();
