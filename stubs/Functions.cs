@@ -54,18 +54,14 @@ namespace Crestron.Logos.SplusLibrary
         public static int BoolToInt( bool value ) { return value ? 1 : 0; }
 
         /// <summary>
-        /// Raises the output now and lowers it time hundredths of a second later, without
-        /// holding up the caller.
+        /// Raises the output now and lowers it time hundredths of a second later, unless a later
+        /// pulse on it is still running, without holding up the caller.
         /// </summary>
         public static void Pulse( int time, DigitalOutput output )
         {
-            output.Owner.PulseStarted();
+            output.Owner.PulseStarted( output );
             output.Value = 1;
-            Task.Delay( time * 10 ).ContinueWith( _ =>
-            {
-                output.Value = 0;
-                output.Owner.PulseEnded();
-            } );
+            Task.Delay( time * 10 ).ContinueWith( _ => output.Owner.PulseEnded( output ) );
         }
 
         /// <summary>

@@ -46,6 +46,11 @@ namespace Crestron.Logos.SplusObjects
 
         internal SplusObject Owner { get; }
 
+        /// <summary>
+        /// The pulses running on this output.
+        /// </summary>
+        internal int Pulses { get; set; }
+
         public ushort Value
         {
             get { return value; }

@@ -115,15 +115,24 @@ namespace Crestron.Logos.SplusObjects
             }
         }
 
-        internal void PulseStarted()
-        {
-            lock( sync ) pendingPulses++;
-        }
-
-        internal void PulseEnded()
+        internal void PulseStarted( DigitalOutput output )
         {
             lock( sync )
             {
+                pendingPulses++;
+                output.Pulses++;
+            }
+        }
+
+        /// <summary>
+        /// Lowers the output once the last pulse running on it has ended.
+        /// </summary>
+        internal void PulseEnded( DigitalOutput output )
+        {
+            lock( sync )
+            {
+                if( --output.Pulses == 0 )
+                    output.Value = 0;
                 pendingPulses--;
                 Monitor.PulseAll( sync );
             }

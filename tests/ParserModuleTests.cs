@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
+using System.Threading.Tasks;
 using Crestron.Logos.SplusObjects;
 using UserModule_LUMAGEN_RADIANCE_PRO_PARSER_V01;
 using Xunit;
@@ -110,5 +112,23 @@ public class ParserModuleTests
         Assert.Equal( (ushort)0, Last( "OUTPUT_ACTIVE_FB[2]" ) );
         Assert.Equal( (ushort)0, Last( "OUTPUT_ACTIVE_FB[9]" ) );
         Assert.Equal( "\x00\x01", Last( "HEX_OUT$" ) );
+    }
+
+    [Fact]
+    public async Task APulseStartedAgainOnAHighOutputKeepsItUpForItsWholeTime()
+    {
+        Stopwatch clock = Stopwatch.StartNew();
+        long fell = 0;
+        module.OutputChanged += ( name, value ) => { if( name == "ACTIVE_VIDEO" && value is ushort v && v == 0 ) fell = clock.ElapsedMilliseconds; };
+        Send( "!I21," + Fields + "\r\n" );
+        await Task.Delay( 50 );
+        long second = clock.ElapsedMilliseconds;
+
+        Send( "!I21," + Fields + "\r\n" );
+        // Waits on a thread of its own, so that no pool thread that the pulses end on is held.
+        await Task.Factory.StartNew( module.WaitForPulses, TaskCreationOptions.LongRunning );
+
+        // Both replies pulse ACTIVE_VIDEO for a tenth of a second; it falls once the second ends.
+        Assert.InRange( fell - second, 90, long.MaxValue );
     }
 }
