@@ -14,7 +14,6 @@ namespace Crestron.Logos.SplusObjects
 
         readonly object sync = new object();
         Dictionary<object, string> signalNames;
-        int pendingPulses;
 
         protected Dictionary<uint, DigitalOutput> m_DigitalOutputList = new Dictionary<uint, DigitalOutput>();
         protected Dictionary<uint, AnalogOutput> m_AnalogOutputList = new Dictionary<uint, AnalogOutput>();
@@ -53,7 +52,7 @@ namespace Crestron.Logos.SplusObjects
         public void WaitForPulses()
         {
             lock( sync )
-                while( pendingPulses > 0 )
+                while( m_DigitalOutputList.Values.Any( output => output.Pulses > 0 ) )
                     Monitor.Wait( sync );
         }
 
@@ -117,11 +116,7 @@ namespace Crestron.Logos.SplusObjects
 
         internal void PulseStarted( DigitalOutput output )
         {
-            lock( sync )
-            {
-                pendingPulses++;
-                output.Pulses++;
-            }
+            lock( sync ) output.Pulses++;
         }
 
         /// <summary>
@@ -133,7 +128,6 @@ namespace Crestron.Logos.SplusObjects
             {
                 if( --output.Pulses == 0 )
                     output.Value = 0;
-                pendingPulses--;
                 Monitor.PulseAll( sync );
             }
         }
